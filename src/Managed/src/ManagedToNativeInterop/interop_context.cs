@@ -26,6 +26,13 @@ internal class marshal_context : IDisposable
 
    public marshal_context() { }
 
+   public unsafe sbyte* marshal_as(string _from_object)
+   {
+      sbyte* _ret_value = null;
+      _clean_up_list.AddLast(new ansi_string_context_node(&_ret_value, _from_object));
+      return _ret_value;
+   }
+
    private void do_oldeffect()
    {
       foreach (Object object_to_clean in _clean_up_list)
@@ -63,6 +70,12 @@ internal class marshal_context : IDisposable
 internal unsafe class ansi_string_context_node : context_node_base, IDisposable
 {
    private sbyte* _ptr;
+
+   public ansi_string_context_node(sbyte** _to_object, string _from_object)
+   {
+      _ptr = (sbyte*)Marshal.StringToHGlobalAnsi(_from_object);
+      *_to_object = _ptr;
+   }
 
    protected virtual void Dispose(bool disposing)
    {
@@ -113,6 +126,14 @@ internal unsafe class wide_string_context_node : context_node_base, IDisposable
    {
       Dispose(true);
       GC.SuppressFinalize(this);
+   }
+}
+
+internal static unsafe class NativeAllocator
+{
+   public static void DeleteArray(void* _ptr)
+   {
+      Marshal.FreeHGlobal((IntPtr)_ptr);
    }
 }
 } // namespace interop

@@ -118,6 +118,7 @@ namespace ArcManagedFBX
 				new_instance = new ObjectType();
 			}
 
+			new_instance.SetInstance(m_NativeObject->GetSrcObject(index));
 			return new_instance;
 		}
 

@@ -7,6 +7,8 @@ public unsafe class FBXStatus : IDisposable
 {
 	public FBXStatus()
 	{
+		m_Instance = (fbxsdk.FbxStatus*)System.Runtime.InteropServices.Marshal.AllocHGlobal(sizeof(fbxsdk.FbxStatus));
+		*m_Instance = new fbxsdk.FbxStatus();
 	}
 
 	protected virtual void Dispose(bool disposing)

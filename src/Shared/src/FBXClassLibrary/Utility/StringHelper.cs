@@ -17,6 +17,12 @@ public partial class StringHelper
 		return System.Runtime.InteropServices.Marshal.PtrToStringAnsi((IntPtr)nameChars, nameLength);
 	}
 
+	public static unsafe sbyte* ToNative(String input)
+	{
+		InitContext();
+		return CONTEXT.marshal_as(input);
+	}
+
 	public static void InitContext()
 	{
 		if (CONTEXT == null)

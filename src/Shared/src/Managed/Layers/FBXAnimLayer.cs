@@ -21,6 +21,7 @@ namespace ArcManagedFBX
 
 			public void Reset()
 			{
+				GetFBXAnimLayer()->Reset();
 			}
 
 			internal static sbyte* ClassName;
