@@ -33,7 +33,7 @@ internal class marshal_context : IDisposable
       return _ret_value;
    }
 
-   private void do_oldeffect()
+   private void clean_up()
    {
       foreach (Object object_to_clean in _clean_up_list)
       {
@@ -50,7 +50,7 @@ internal class marshal_context : IDisposable
       if (disposing)
       {
          // dispose the managed objects
-         do_oldeffect();
+         clean_up();
       }
    }
 
@@ -79,7 +79,7 @@ internal unsafe class ansi_string_context_node : context_node_base, IDisposable
 
    protected virtual void Dispose(bool disposing)
    {
-      NativeAllocator.DeleteArray((void*)_ptr);
+      NativeAllocator.DeleteArray(_ptr);
    }
 
    ~ansi_string_context_node()
