@@ -20,8 +20,7 @@ public unsafe class FBXCollection : FBXObject
 
 	public virtual bool AddMember(FBXObject pMember)
 	{
-		fbxsdk.FbxObject* new_member = pMember.GetFBXObject();
-		return m_NativeObject->ConnectSrcObject(new_member, fbxsdk.FbxConnection.EType.eNone);
+		return m_NativeObject->ConnectSrcObject(pMember.GetFBXObject(), fbxsdk.FbxConnection.EType.eNone);
 	}
 
 	internal static sbyte* ClassName;

@@ -107,31 +107,19 @@ namespace ArcManagedFBX
 
 		public ObjectType GetSrcObject<ObjectType>(int index) where ObjectType : FBXObject, new()
 		{
-			ObjectType object_to_find = default(ObjectType);
-			ObjectType new_instance;
-			if (object_to_find != null)
-			{
-				new_instance = default(ObjectType);
-			}
-			else
-			{
-				new_instance = new ObjectType();
-			}
-
+			ObjectType new_instance = new ObjectType();
 			new_instance.SetInstance(m_NativeObject->GetSrcObject(index));
 			return new_instance;
 		}
 
 		public bool IsConnectedSrcObject(FBXObject other)
 		{
-			fbxsdk.FbxObject* native_instance = other.m_NativeObject;
-			return m_NativeObject->IsConnectedSrcObject(native_instance);
+			return m_NativeObject->IsConnectedSrcObject(other.m_NativeObject);
 		}
 
 		public bool DisconnectSrcObject(FBXObject other)
 		{
-			fbxsdk.FbxObject* native_instance = other.m_NativeObject;
-			return m_NativeObject->DisconnectSrcObject(native_instance);
+			return m_NativeObject->DisconnectSrcObject(other.m_NativeObject);
 		}
 
 		protected void SetInstance(fbxsdk.FbxObject* nativeObjectInstance)

@@ -9,12 +9,11 @@ public partial class StringHelper
 	public static unsafe String ToManaged(sbyte* input)
 	{
 		InitContext();
-		sbyte* nameChars = input;
-		sbyte* nameCharstmp = input;
-		while (*nameCharstmp != 0) nameCharstmp++;
-		int nameLength = (int)(nameCharstmp - nameChars);
+		sbyte* inputEnd = input;
+		while (*inputEnd != 0) inputEnd++;
+		int inputLength = (int)(inputEnd - input);
 
-		return System.Runtime.InteropServices.Marshal.PtrToStringAnsi((IntPtr)nameChars, nameLength);
+		return System.Runtime.InteropServices.Marshal.PtrToStringAnsi((IntPtr)input, inputLength);
 	}
 
 	public static unsafe sbyte* ToNative(String input)
